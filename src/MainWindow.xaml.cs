@@ -532,7 +532,7 @@ namespace WpfApp3
                 List<List<double>> solvetemp = new List<List<double>>();
                 if (arg.Count == 2)
                 {
-                    List<double> val = new List<double> { solvetemp[0][0] - solvetemp[1][1], solvetemp[1][0] - solvetemp[0][0] };
+                    List<double> val = new List<double> { arg[0].para[1] - arg[1].para[1], arg[1].para[0] - arg[0].para[0] };
                     pytho = pythag(val[0], val[1]);
                     val[0] = val[0] / pytho;
                     val[1] = val[1] / pytho;

@@ -399,23 +399,23 @@ namespace WpfApp3
             Label_New4.Content = Math.Round(hand2.currentHand[hand2.currentHand.Count() - 1].para[3], 3);
             Label_New_Results.Content = Math.Round(hand2.currentHand[hand2.currentHand.Count() - 1].z, 3);
 
-            int kk = 0;
+            int highest = 0;
             // Starting at 0 works because function1 stays positive on [-1, 1], so some design
             // always beats it.
             double maxRecord = 0;
-            for (int ij = 0; ij < hand2.currentHand.Count; ij++)
+            for (int i = 0; i < hand2.currentHand.Count; i++)
             {
-                if (hand2.currentHand[ij].z > maxRecord)
+                if (hand2.currentHand[i].z > maxRecord)
                 {
-                    kk = ij;
-                    maxRecord = hand2.currentHand[ij].z;
+                    highest = i;
+                    maxRecord = hand2.currentHand[i].z;
                 }
             }
-            Label_Highest1.Content = Math.Round(hand2.currentHand[kk].para[0], 3);
-            Label_Highest2.Content = Math.Round(hand2.currentHand[kk].para[1], 3);
-            Label_Highest3.Content = Math.Round(hand2.currentHand[kk].para[2], 3);
-            Label_Highest4.Content = Math.Round(hand2.currentHand[kk].para[3], 3);
-            Label_Highest_Result.Content = Math.Round(hand2.currentHand[kk].z, 3);
+            Label_Highest1.Content = Math.Round(hand2.currentHand[highest].para[0], 3);
+            Label_Highest2.Content = Math.Round(hand2.currentHand[highest].para[1], 3);
+            Label_Highest3.Content = Math.Round(hand2.currentHand[highest].para[2], 3);
+            Label_Highest4.Content = Math.Round(hand2.currentHand[highest].para[3], 3);
+            Label_Highest_Result.Content = Math.Round(hand2.currentHand[highest].z, 3);
             changeVecV.Content = Math.Round(optimPara.maxVecDiff, 2) + " Deg";
             StepLenV.Content = Math.Round(optimPara.stepLen, 4);
 

@@ -488,7 +488,7 @@ namespace WpfApp3
             //start with already formulated copy minus the column and row that's being operated on
             public static double[,] fillNewArr(double[,] originalArr, int row, int col)
             {
-                double[,] newArr2 = new double[originalArr.GetLength(0) - 1, originalArr.GetLength(1) - 1];
+                double[,] newArr = new double[originalArr.GetLength(0) - 1, originalArr.GetLength(1) - 1];
                 int rowLooper = 0;
                 int newRowLooper = 0;
                 for (; rowLooper < originalArr.GetLength(0); rowLooper++)
@@ -501,14 +501,14 @@ namespace WpfApp3
                         {
                             if (colLooper != col)
                             {
-                                newArr2[newRowLooper, newColLooper] = originalArr[rowLooper, colLooper];
+                                newArr[newRowLooper, newColLooper] = originalArr[rowLooper, colLooper];
                                 newColLooper++;
                             }
                         }
                         newRowLooper++;
                     }
                 }
-                return newArr2;
+                return newArr;
             }
 
 
@@ -523,11 +523,11 @@ namespace WpfApp3
             //Find the unitary vector point to the worst solution
             public static List<double> findNormal(List<Design2> arg)
             {
-                int value = hand2.currentHand[0].para.Count();
+                int sizeOPara = hand2.currentHand[0].para.Count();
                 List<double> temp = new List<double>();
                 List<double> temp2 = new List<double>();
 
-                double[,] detMat = new double[value - 1, value - 1];
+                double[,] detMat = new double[sizeOPara - 1, sizeOPara - 1];
                 double pytho = 0;
                 List<List<double>> solvetemp = new List<List<double>>();
                 if (arg.Count == 2)
@@ -538,22 +538,22 @@ namespace WpfApp3
                     val[1] = val[1] / pytho;
                     return val;
                 }
-                for (int i = 1; i < value; i++)
+                for (int i = 1; i < sizeOPara; i++)
                 {
                     solvetemp.Add(new List<double>());
-                    for (int j = 0; j < value; j++)
+                    for (int j = 0; j < sizeOPara; j++)
                     {
                         solvetemp[i - 1].Add(arg[i].para[j] - arg[0].para[j]);
                     }
                 }
 
-                for (int i = 0; i < value; i++)
+                for (int i = 0; i < sizeOPara; i++)
                 {
-                    for (int j = 0; j < value - 1; j++)
+                    for (int j = 0; j < sizeOPara - 1; j++)
                     {
                         temp.AddRange(solvetemp[j]);
                         temp.RemoveAt(i);
-                        for (int k = 0; k < value - 1; k++)
+                        for (int k = 0; k < sizeOPara - 1; k++)
                         {
                             detMat[j, k] = temp[k];
                         }
@@ -573,7 +573,7 @@ namespace WpfApp3
             {
                 int sizeOArg = arg.Count();
                 int sizeOPara = arg[0].para.Count();
-                List<double> nth = new List<double>();
+                List<double> mid = new List<double>();
                 double sum = 0;
                 for (int j = 0; j < sizeOPara; j++)
                 {
@@ -581,15 +581,15 @@ namespace WpfApp3
                     {
                         sum += arg[i].para[j];
                     }
-                    nth.Add(sum / sizeOArg);
+                    mid.Add(sum / sizeOArg);
                     sum = 0;
                 }
-                return nth;
+                return mid;
             }
             //Computes the size of current hyperplane
             public static double findSizeOHyperPlane(List<double> input)
             {
-                int aaSize = input.Count();
+                int sizeOInput = input.Count();
                 double finalDistance = 0.0;
                 double distance = 0.0;
                 for (int i = 0; i < input.Count; i++)
@@ -601,7 +601,7 @@ namespace WpfApp3
                     }
                     finalDistance += Math.Pow(distance, 0.5);
                 }
-                finalDistance /= aaSize;
+                finalDistance /= sizeOInput;
                 return finalDistance;
             }
             //compare how large is the difference between two vectors
